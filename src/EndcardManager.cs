@@ -1,0 +1,34 @@
+using System;
+using UnityEngine;
+
+namespace LorraTia
+{
+	public class EndcardManager : MonoBehaviour
+	{
+		public event Action OnEndcardClosed;
+		public event Action OnEndcardClicked;
+		private bool m_WebClickEnabled = true;
+
+		public void InitEndcard ()
+		{
+			gameObject.SetActive (true);
+		}
+
+		public void EnableWebClick (bool ibool)
+		{
+			m_WebClickEnabled = ibool;
+		}
+
+		public void Click ()
+		{
+			if (m_WebClickEnabled) {
+				OnEndcardClicked?.Invoke ();
+			}
+		}
+
+		public void Close ()
+		{
+			OnEndcardClosed?.Invoke ();
+		}
+	}
+}
