@@ -41,8 +41,7 @@ namespace LorraTia
 			m_Toast.SetActive (true);
 			m_ToastScript = m_Toast.GetComponent<Toast> ();
 			m_ToastScript.showToast ();
-			// Each call adds another handler, so repeated taps can raise the destroyed event more
-			// than once.
+			m_ToastScript.OnToastClosed -= DestroyVast2DAd;
 			m_ToastScript.OnToastClosed += DestroyVast2DAd;
 		}
 
