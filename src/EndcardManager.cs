@@ -14,9 +14,9 @@ namespace LorraTia
 			gameObject.SetActive (true);
 		}
 
-		public void EnableWebClick (bool ibool)
+		public void EnableWebClick (bool isEnabled)
 		{
-			m_WebClickEnabled = ibool;
+			m_WebClickEnabled = isEnabled;
 		}
 
 		public void Click ()

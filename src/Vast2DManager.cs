@@ -68,9 +68,9 @@ namespace LorraTia
 			}
 		}
 
-		public void EnableEndcardClick (bool ibool)
+		public void EnableEndcardClick (bool isEnabled)
 		{
-			m_EndcardManager.EnableWebClick (ibool);
+			m_EndcardManager.EnableWebClick (isEnabled);
 		}
 	}
 }
